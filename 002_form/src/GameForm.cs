@@ -1,5 +1,4 @@
 using image;
-using java.awt;
 using java.io;
 using bririlin.unity.util;
 

@@ -1,6 +1,6 @@
 namespace form
 {
-    public class SubForm : MyFormBase
+    public partial class SubForm : MyFormBase
     {
         /// <summary>
         /// Runs one frame of button handling for the current screen, chosen by ModeForm; every
