@@ -56,6 +56,26 @@ namespace Tests
             return screen;
         }
 
+        /// <summary>Hires talent z as the game's other screens do, and makes it the current human.</summary>
+        public int Hire(int z)
+        {
+            Form.ZyuminIndex = z;
+            Form.HumanIndex = Form.AddHuman(z, 0);
+            return Form.HumanIndex;
+        }
+
+        /// <summary>Turns the open talk's pages with ok until it closes; returns its text, all lines joined.</summary>
+        public string CloseTalk()
+        {
+            string text = string.Concat(Form.KaiwaLine);
+            Assert.Contains("\"" + Form.KaiwaLine[0] + "\"", Frame());
+            for (int i = 0; i < 20 && Form.KaiwaOn == 1; i++)
+            {
+                Press(KeyCode.Return);
+            }
+            return text;
+        }
+
         /// <summary>Presses a key once: one frame down, one frame up.</summary>
         public string Press(KeyCode key)
         {
