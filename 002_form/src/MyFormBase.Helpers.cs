@@ -129,7 +129,6 @@ namespace form
                 if (KaiwaPage * KaiwaPageLine >= KaiwaMax)
                 {
                     KaiwaOn = 0;
-                    KaiwaPage = 0;
                     ModeForm = KaiwaNextForm;
                 }
             }
