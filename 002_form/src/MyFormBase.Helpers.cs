@@ -304,7 +304,11 @@ namespace form
         /// <summary>imgEvent becomes event picture kind/index.</summary>
         public void EventGChange(int kind, int index)
         {
-            imgEvent = new Image("event" + kind + "_" + index);
+            string name = "event" + kind + "_" + index;
+            if (imgEvent == null || imgEvent.Texture.name != name)
+            {
+                imgEvent = new Image(name);
+            }
         }
 
         /// <summary>A w x h window centred on the screen, its title at the top.</summary>
