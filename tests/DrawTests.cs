@@ -32,6 +32,8 @@ namespace Tests
             Assert.Contains("texture num 178,183 10x11 from 10,0", screen);
             Assert.Contains("texture num 188,183 10x11 from 20,0", screen);
             Assert.Contains("label 108,198 24x12 \"完了\"", screen);
+            // The window holds the panel and the done row (197..211).
+            Assert.Contains("texture white 10,45 220x170 from 0,0 rgb(60,100,200)", screen);
             f.BandUpParaMax = 5;
             Assert.DoesNotContain("178,183", game.Frame());
         }
@@ -185,8 +187,14 @@ namespace Tests
                 int front = screen.IndexOf("texture human0");
                 int bubble = screen.IndexOf("texture interface");
                 Assert.True(back >= 0 && back < front && front < bubble);
+                // The bubble stands right above the head of the figure at 52,102.
+                Assert.Contains("texture human0 52,102", screen);
+                Assert.Contains("texture interface 48,78 24x24", screen);
                 Assert.Contains("label 84,176 72x12 \"はじめまして\" rgb(30,70,170)", screen);
                 Assert.Equal(form == 83, screen.Contains("texture human17 102,87"));
+                f.SceneMode = 8;
+                f.SceneTimeNow = 30;
+                Assert.Contains("texture interface 90,72 24x22", game.Frame());
             }
         }
 
@@ -298,7 +306,7 @@ namespace Tests
             string screen = game.Frame();
             // The stage picture is cut to the box; the header is centred, the cost right-aligned elsewhere.
             Assert.Contains("texture event1_1 19,71 203x65 from 19,88", screen);
-            Assert.Contains("label 75,38 90x12 \"ﾊﾞｯｸﾊﾞﾝﾄﾞの構成\"", screen);
+            Assert.Contains("label 75,48 90x12 \"ﾊﾞｯｸﾊﾞﾝﾄﾞの構成\"", screen);
             f.ModeForm = 56;
             f.List[0] = 6;
             f.ListMax = 1;

@@ -39,7 +39,7 @@ namespace Tests
             Assert.Contains("\"二頁目\"", screen);
             Assert.Equal(1, f.KaiwaOn);
             game.Press(KeyCode.Return);
-            Assert.Equal((0, 7), (f.KaiwaOn, f.ModeForm));
+            Assert.Equal((0, 0, 7), (f.KaiwaOn, f.KaiwaPage, f.ModeForm));
             Assert.DoesNotContain("二頁目", game.Frame());
         }
 

@@ -129,6 +129,7 @@ namespace form
                 if (KaiwaPage * KaiwaPageLine >= KaiwaMax)
                 {
                     KaiwaOn = 0;
+                    KaiwaPage = 0;
                     ModeForm = KaiwaNextForm;
                 }
             }
@@ -311,11 +312,11 @@ namespace form
             }
         }
 
-        /// <summary>A w x h window centred on the screen, its title at the top.</summary>
+        /// <summary>A w x h window centred below the screen's top 20 px (kept on the screen), its title at the top.</summary>
         public void DrawWindow(Graphics g, int w, int h, int style, string title)
         {
             int x = (240 - w) / 2;
-            int y = (240 - h) / 2;
+            int y = System.Math.Min(20 + (220 - h) / 2, 240 - h);
             if (style == 0)
             {
                 g.SetColor(70, 84, 79);
@@ -375,10 +376,10 @@ namespace form
             }
         }
 
-        /// <summary>Bubble icon index over x,y.</summary>
+        /// <summary>Bubble icon index centred on x, its top at y.</summary>
         public void DrawFuki2(Graphics g, int x, int y, int index)
         {
-            g.DrawImage(imgInterface, x - 12, y - 24, 24 * (index % 10), 24 * (index / 10), 24, 24);
+            g.DrawImage(imgInterface, x - 12, y, 24 * (index % 10), 24 * (index / 10), 24, 24);
         }
 
         /// <summary>A bar whose thumb shows which shown of total rows, from first, are visible.</summary>
