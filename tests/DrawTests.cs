@@ -34,6 +34,9 @@ namespace Tests
             Assert.Contains("label 108,198 24x12 \"完了\"", screen);
             // The window holds the panel and the done row (197..211).
             Assert.Contains("texture white 10,45 220x170 from 0,0 rgb(60,100,200)", screen);
+            // Each parameter row has its left and right arrow.
+            Assert.Contains("texture main 124,96 4x8 from 20,0", screen);
+            Assert.Contains("texture main 169,162 4x8 from 16,0", screen);
             f.BandUpParaMax = 5;
             Assert.DoesNotContain("178,183", game.Frame());
         }

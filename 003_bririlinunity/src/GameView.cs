@@ -20,6 +20,8 @@ namespace bririlin.unity.ui
         private static readonly int[] keyBits = { 0x10000, 0x20000, 0x40000, 0x80000, 0x100000, 0x400000 };
         private const int RepeatDelay = 12;
         private const int RepeatPace = 4;
+        /// <summary>The main picture: its cells 20,0 and 16,0 hold the 4x8 row arrows, left and right.</summary>
+        private static readonly Image arrows = new Image("main");
         private readonly int[] keyFrames = new int[6];
         private int keyPulse;
         private int keyRepeat;
@@ -69,8 +71,13 @@ namespace bririlin.unity.ui
             AddTouch(null, type, 0, 0, 240, 240, 0);
         }
 
+        /// <summary>Types 28 and 27 also draw the left and the right row arrow at x,y.</summary>
         public static void AddTouch(Graphics g, int type, int x, int y, int w, int h, int value, TouchOption option = null)
         {
+            if (type == 27 || type == 28)
+            {
+                g.DrawImage(arrows, x, y, (type == 28) ? 20 : 16, 0, 4, 8);
+            }
             option = option ?? TouchOption.Create();
             Touches.Add(new Touch
             {
