@@ -59,6 +59,8 @@ namespace Tests
                 Assert.DoesNotContain("チラシ配り", screen);
                 Assert.Contains("label 28,94 48x12 \"ポスター\"", screen);
                 Assert.Contains("label 164,174 48x12 \"25,000万\"", screen);
+                // The thumb shows rows 1-6 of the 7 promotions.
+                Assert.Contains("texture white 219,102 4x91 from 0,0 rgb(60,100,200)", screen);
             }
         }
 

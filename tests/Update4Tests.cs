@@ -221,11 +221,12 @@ namespace Tests
             Assert.Equal(0x43, f.ModeForm);
             Assert.Equal(0, f.Shikin);
 
+            // Back on 0x2d, the cursor stands on the goods last shown (5): page 0, row 5.
             f.ModeForm = 0x31;
+            game.Press(KeyCode.LeftArrow);
             game.Press(KeyCode.Escape);
             Assert.Equal(0x2d, f.ModeForm);
-            Assert.Equal(1, f.FormX);
-            Assert.Equal(0, f.StatusY);
+            Assert.Equal((0, 5), (f.FormX, (int) f.StatusY));
             Assert.Equal(7, f.ListMax);
         }
 

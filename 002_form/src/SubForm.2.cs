@@ -144,7 +144,7 @@ int c, h, i, j, k, l;
 												{
 													DrawWindow(g, 220,170, 11, "宣伝活動");
 													//リスト
-													DrawScrollBarY(g,219,86, 107,0x06, FormY, ZyuminListMax);
+													DrawScrollBarY(g,219,86, 107,0x06, FormY, ListMax);
 													DrawBox(g, 17,85, 219,195);
 													//文字ヒント
 													g.SetColor(60,100,200);g.DrawString("宣伝方法", 28,70);g.DrawString("費用", 200,70, 4);
@@ -358,7 +358,7 @@ int c, h, i, j, k, l;
 												{
 													DrawWindow(g, 220,170, 11, "宣伝活動");
 													//リスト選択
-													DrawScrollBarY(g,219,86, 107,0x06, FormY, ZyuminListMax);
+													DrawScrollBarY(g,219,86, 107,0x06, FormY, ListMax);
 													DrawBox(g, 17,85, 219,195);
 													//文字ヒント下
 													g.SetColor(60,100,200);g.DrawString("宣伝方法", 28,70);g.DrawString("費用", 200,70, 4);

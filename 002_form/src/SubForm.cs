@@ -838,6 +838,7 @@ namespace form
                     LoadForm(ModeForm);
                     scrollValue_ = 0;
                     StatusX = (sbyte) (GoodsIndex / 6);
+                    FormX = GoodsIndex / 6;
                     StatusY = (sbyte) (GoodsIndex % 6);
                     GoodsInfoFlag = 0;
                 }
