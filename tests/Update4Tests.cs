@@ -331,15 +331,18 @@ namespace Tests
             Assert.Equal(6, f.ZyuminIndex);
             Assert.Equal(5, f.BandUpParaMax);
 
-            // Row 1: the member first, then the free talents; one in a unit is left out.
+            // Row 1: the member first, then the free talents and the hireable players within the
+            // star rank; one in a unit and the other members are left out.
             int h = game.Hire(0);
-            f.UnitZyumin[h][0] = 5;
+            f.ZyuminEnabled[1] = 5;
+            f.ZyuminEnabled[3] = 5;
+            f.UnitZyumin[h][0] = 3;
             f.ModeForm = 0x33;
             f.StatusX = 1;
             f.StatusY = 1;
             game.Press(KeyCode.Return);
             Assert.Equal(0x34, f.ModeForm);
-            Assert.Equal(new byte[] { 6, 4, 6, 7 }, f.ZyuminList.Take(f.ZyuminListMax));
+            Assert.Equal(new byte[] { 6, 1, 4 }, f.ZyuminList.Take(f.ZyuminListMax));
         }
 
         [Fact]

@@ -60,7 +60,8 @@ namespace form
 
         // The talents.
         public int ZyuminIndex;
-        public int[] ZyuminEnabled = { 2, 2, 2, 2, 2, 5, 5, 5 };
+        /// <summary>2 hireable, 3 under contract, 4 in the back band, 5 free: the talent book shows 3 to 5.</summary>
+        public int[] ZyuminEnabled = { 2, 2, 2, 2, 2, 4, 4, 4 };
         public short[] ZyuminHuman = new short[ZyuminMax];
         public sbyte[][] ZyuminSyogoLevel = new sbyte[ZyuminMax][];
         public short[][][] ZyuminNinki = new short[ZyuminMax][][];
