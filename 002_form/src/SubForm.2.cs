@@ -275,14 +275,14 @@ int c, h, i, j, k, l;
 														if (FormTime/15%2==0)
 														{
 															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[HumanZyumin[HumanIndex]], 3);}
-															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[0]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
+															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
 															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
 															else {DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
 														}
 														else
 														{
 															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[HumanZyumin[HumanIndex]], 24);}
-															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[0]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
+															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
 															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 27);}
 															else {DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 23);}
 														}

@@ -782,9 +782,8 @@ namespace form
                 {
                     if (canvas_.CheckKeyRepeat(0x40000))
                     {
-                        // GoodsIndex wraps within ListMax, so ListMax must be nonzero. The lookup
-                        // adds FormX times 6, so GoodsIndex plus that offset must stay inside
-                        // List.
+                        // GoodsIndex wraps within ListMax, so ListMax must be nonzero. It holds
+                        // the goods' place in List, page and row together.
                         GoodsIndex = (GoodsIndex + 1) % ListMax;
                     }
                     if (canvas_.CheckKeyRepeat(0x10000))
@@ -793,7 +792,7 @@ namespace form
                     }
                     if (canvas_.CheckKeyPulse(0x100000))
                     {
-                        goodsNo = List[(FormX * 6) + GoodsIndex];
+                        goodsNo = List[GoodsIndex];
                         // Level 10 is the cap. nextExpTable_ is indexed by the current level, so
                         // it needs entries for levels 0 to 9.
                         if (GoodsLevel[goodsNo] >= 10)
