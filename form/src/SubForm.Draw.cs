@@ -10,6 +10,11 @@ using bririlin.unity.ui;
 namespace form {
 public partial class SubForm : MyFormBase {
 
+/// <summary>Draws this frame of the form that ModeForm names.</summary>
+public void Draw(Graphics g) {
+	_draw9(g);
+}
+
 /// <summary>
 /// Draws the dialog selected by ModeForm. Each block tests its own ModeForm value, so at most one
 /// dialog body is drawn per call. The note, debug-marker and target overlays further down are drawn
