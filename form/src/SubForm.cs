@@ -37,22 +37,22 @@ namespace form
             int rowCount;
             if (ModeForm == 38)
             {
-                {if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(0x20000))
                 {
                     FormY = FormY - 1;
                     if (FormY < 0)
                     {
                         FormY = 0;
                     }
-                }}
-                {if (canvas_.CheckKeyRepeat(0x80000))
+                }
+                if (canvas_.CheckKeyRepeat(0x80000))
                 {
-                    FormY = (byte) (FormY + 1);
+                    FormY = FormY + 1;
                     if (FormY > ((2 + (SyogoListMax / 6))))
                     {
-                        FormY = (byte) ((2 + (SyogoListMax / 6)));
+                        FormY = 2 + (SyogoListMax / 6);
                     }
-                }}
+                }
                 if (canvas_.CheckKeyRepeat(0x40000))
                 {
                     StatusX = (sbyte) (StatusX + 1);
@@ -134,7 +134,7 @@ namespace form
                         {
                             if (inherited[i] == 1)
                             {
-                                ZyuminSyogoLevel[HumanDexZyumin[0]][i] = (sbyte) ZyuminSyogoLevel[HumanDexZyumin[1]][i];
+                                ZyuminSyogoLevel[HumanDexZyumin[0]][i] = ZyuminSyogoLevel[HumanDexZyumin[1]][i];
                             }
                             else
                             {
@@ -156,25 +156,25 @@ namespace form
             }
             if (ModeForm == 39)
             {
-                {if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(0x20000))
                 {
                     StatusY = (sbyte) (StatusY - 1);
                     if (StatusY < 0)
                     {
                         StatusY = 5;
                     }
-                }}
-                {if (canvas_.CheckKeyRepeat(0x80000))
+                }
+                if (canvas_.CheckKeyRepeat(0x80000))
                 {
                     StatusY = (sbyte) (StatusY + 1);
                     if (StatusY > 5)
                     {
                         StatusY = 0;
                     }
-                }}
+                }
                 if (canvas_.CheckKeyRepeat(0x40000))
                 {
-                    FormX = (byte) (FormX + 1);
+                    FormX = FormX + 1;
                     if (FormX > ((ListMax - 1) / 6))
                     {
                         FormX = 0;
@@ -185,7 +185,7 @@ namespace form
                     FormX = FormX - 1;
                     if (FormX < 0)
                     {
-                        FormX = (byte) ((ListMax - 1) / 6);
+                        FormX = (ListMax - 1) / 6;
                     }
                 }
                 if (canvas_.CheckKeyPulse(0x400000))
@@ -204,7 +204,7 @@ namespace form
                     // was.
                     if (HumanKiryokuNow[HumanIndex] < EigyoKiryoku[EigyoIndex])
                     {
-                        AddKaiwa("ちょっと気力がわかないんです…少し休ませて下さい。", ModeForm, 1, 14, 4, ZyuminName[ZyuminIndex], (int) ZyuminGraph[ZyuminIndex]);
+                        AddKaiwa("ちょっと気力がわかないんです…少し休ませて下さい。", ModeForm, 1, 14, 4, ZyuminName[ZyuminIndex], ZyuminGraph[ZyuminIndex]);
                         return true;
                     }
                     // A positive count means limited uses left and goes down by one. Zero or
@@ -254,9 +254,9 @@ namespace form
                     // requirement.
                     for (i = 0; i < ThemaMax; i++)
                     {
-                        if (((((EigyoHakkenCate[EigyoIndex] == ThemaCate[i]) && (ThemaLevel[i] == 0)) && (ThemaEnabled[i] == 2)) && ((sbyte) ZyuminSyogoLevel[ZyuminIndex][(int) ThemaSyogoIndex[i]]) >= ThemaSyogoLv[i]))
+                        if (((((EigyoHakkenCate[EigyoIndex] == ThemaCate[i]) && (ThemaLevel[i] == 0)) && (ThemaEnabled[i] == 2)) && (ZyuminSyogoLevel[ZyuminIndex][ThemaSyogoIndex[i]] >= ThemaSyogoLv[i])))
                         {
-                            TList[TListMax++] = (byte) i;
+                            TList[TListMax++] = i;
                         }
                     }
                     // Whenever any candidate exists, one theme is found, since Rndm(3) <= 3 is
@@ -377,8 +377,7 @@ namespace form
                     }
                     else
                     {
-                        object[] parts = new object[] { message, "/現在は、Lv.", ZyuminSyogoLevel[ZyuminIndex][ZyuminSyogoIndex[ZyuminIndex]], "「", SyogoName[ZyuminSyogoIndex[ZyuminIndex]][ZyuminSyogoLevel[ZyuminIndex][ZyuminSyogoIndex[ZyuminIndex]] - 1], "」です。" };
-                        message = string.Concat(parts);
+                        message = message + "/現在は、Lv." + ZyuminSyogoLevel[ZyuminIndex][ZyuminSyogoIndex[ZyuminIndex]] + "「" + SyogoName[ZyuminSyogoIndex[ZyuminIndex]][ZyuminSyogoLevel[ZyuminIndex][ZyuminSyogoIndex[ZyuminIndex]] - 1] + "」です。";
                         if (ZyuminSyogoLevel[ZyuminIndex][ZyuminSyogoIndex[ZyuminIndex]] == 5)
                         {
                             message = message + "あと一歩でマスターできそうですね!!";
@@ -405,11 +404,11 @@ namespace form
                 {
                     // Three menu rows wrap around; adding 3 before the modulo keeps the result
                     // non-negative.
-                    FormY = (byte) ((FormY - 1 + 3) % 3);
+                    FormY = (FormY - 1 + 3) % 3;
                 }
                 if (canvas_.CheckKeyRepeat(0x80000))
                 {
-                    FormY = (byte) ((FormY + 1) % 3);
+                    FormY = (FormY + 1) % 3;
                 }
                 if (canvas_.CheckKeyPulse(0x400000))
                 {
@@ -432,7 +431,7 @@ namespace form
                         }
                         if (ListMax == 0)
                         {
-                            AddKaiwa("まだ" + ZyuminName[(int) HumanZyumin[HumanIndex]] + "さんは一曲も発売していません。", ModeForm);
+                            AddKaiwa("まだ" + ZyuminName[HumanZyumin[HumanIndex]] + "さんは一曲も発売していません。", ModeForm);
                         }
                         else
                         {
@@ -539,7 +538,7 @@ namespace form
                             message = "あら、これは嬉しいです。ステキな歌で人々の心を癒したいと思います。";
                         }
                     }
-                    AddKaiwa(message, 0, 1, 14, 4, ZyuminName[ZyuminIndex], (int) ZyuminGraph[ZyuminIndex]);
+                    AddKaiwa(message, 0, 1, 14, 4, ZyuminName[ZyuminIndex], ZyuminGraph[ZyuminIndex]);
                     KaiwaNextAction = 6;
                 }
                 return true;
@@ -548,7 +547,7 @@ namespace form
             {
                 if (canvas_.CheckKeyRepeat(0x40000))
                 {
-                    FormX = (byte) (FormX + 1);
+                    FormX = FormX + 1;
                     if (FormX > ((ListMax - 1) / 6))
                     {
                         FormX = 0;
@@ -559,7 +558,7 @@ namespace form
                     FormX = FormX - 1;
                     if (FormX < 0)
                     {
-                        FormX = (byte) ((ListMax - 1) / 6);
+                        FormX = (ListMax - 1) / 6;
                     }
                 }
                 rowCount = 6;
@@ -586,7 +585,7 @@ namespace form
             {
                 if (canvas_.CheckKeyRepeat(0x40000))
                 {
-                    FormX = (byte) (FormX + 1);
+                    FormX = FormX + 1;
                     if (FormX > ((ListMax - 1) / 6))
                     {
                         FormX = 0;
@@ -597,7 +596,7 @@ namespace form
                     FormX = FormX - 1;
                     if (FormX < 0)
                     {
-                        FormX = (byte) ((ListMax - 1) / 6);
+                        FormX = (ListMax - 1) / 6;
                     }
                 }
                 // Here the row count is limited to the items actually on the current page. ListMax
@@ -619,7 +618,7 @@ namespace form
                 if (canvas_.CheckKeyPulse(0x100000) && (((FormX * 6) + StatusY) < ListMax))
                 {
                     SaveForm(ModeForm);
-                    HumanNewCDThemaIndex[HumanIndex] = (short) List[(FormX * 6) + StatusY];
+                    HumanNewCDThemaIndex[HumanIndex] = List[(FormX * 6) + StatusY];
                     HumanNewCDThemaLevel[HumanIndex] = (short) ThemaLevel[List[(FormX * 6) + StatusY]];
                     ModeForm = 4;
                     LoadForm(ModeForm);
@@ -681,22 +680,22 @@ namespace form
             }
             if (ModeForm == 50)
             {
-                {if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(0x40000))
                 {
                     StatusX = (sbyte) (StatusX + 1);
                     if (StatusX > (ListMax - 1))
                     {
                         StatusX = 0;
                     }
-                }}
-                {if (canvas_.CheckKeyRepeat(0x10000))
+                }
+                if (canvas_.CheckKeyRepeat(0x10000))
                 {
                     StatusX = (sbyte) (StatusX - 1);
                     if (StatusX < 0)
                     {
                         StatusX = (sbyte) (ListMax - 1);
                     }
-                }}
+                }
                 if (canvas_.CheckKeyPulse(0x400000))
                 {
                     if (FormPageNow == 0)
@@ -772,7 +771,7 @@ namespace form
                 }
                 if (canvas_.CheckKeyRepeat(0x80000))
                 {
-                    FormY = (byte) (FormY + 1);
+                    FormY = FormY + 1;
                     if (FormY > 1)
                     {
                         FormY = 1;
