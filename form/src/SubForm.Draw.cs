@@ -78,7 +78,7 @@ int c, h, i, j, k, l;
 													for (int a=4;a<6;++a)
 													{
 														k=0;if (BandUpParaNow[(a-4)+2]>0){k=2;}//強調表示
-														g.DrawString(ParaName[a]+"", 92,92+22*(a-4+3) -8 -12);
+														g.DrawString(ParaName[a], 92,92+22*(a-4+3) -8 -12);
 														DrawYen(g, 157,92+22*(a-4+3) -8 -10, CallZyuminParaNow(ZyuminIndex,a)+BandUpParaNow[(a-4)+2], 0,1,k);
 														DrawYen(g, 203,92+22*(a-4+3) -8 -10, BandUpParaNow[(a-4)+2], 2,1,k);
 													}
@@ -100,30 +100,30 @@ int c, h, i, j, k, l;
 													{
 														if (FormTime/15%2==0)
 														{
-															DrawHuman(g, 40,130, (int)ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
 															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-u, 131,196, 23,10);}
 														}
 														else
 														{
-															DrawHuman(g, 40,130, (int)ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
 															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-u, 131,206, 23,10);}
 														}
 													}
 													if (BandIndex==1)
 													{
-														DrawHuman(g, 40,130-FormTime/5%2, (int)ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
+														DrawHuman(g, 40,130-FormTime/5%2, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
 														if (lvupFlag==0){g.DrawImage(imgMain, 26,138, 197,101+27*(FormTime/5%2), 43,27);}//ギター
 													}
 													if (BandIndex==2)
 													{
 														if (FormTime/15%2==0)
 														{
-															DrawHuman(g, 40,130, (int)ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
 															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-u, 131,216, 23,10);}
 														}
 														else
 														{
-															DrawHuman(g, 40,130, (int)ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
 															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-u, 131,226, 23,10);}
 														}
 													}
@@ -192,7 +192,7 @@ int c, h, i, j, k, l;
 													g.SetColor(30,30,30);
 													for (int a=0;a<3;a++)
 													{
-														g.DrawString(ZyuminName[BandZyumin[a]]+"", 28,106+16*(4+a) -12);
+														g.DrawString(ZyuminName[BandZyumin[a]], 28,106+16*(4+a) -12);
 														for (j=0;j<4;j++)
 														{
 															DrawYen(g, 124+30*j,106+16*(4+a) -10, CallZyuminParaNow(BandZyumin[a], paraC[j]), 0,1);
@@ -206,29 +206,29 @@ int c, h, i, j, k, l;
 													if (StatusY==0){DrawFuki2(g, 58,69, 37);}
 													if (FormTime/15%2==0)
 													{
-														DrawHuman(g, 50,90, (int)ZyuminGraph[BandZyumin[0]], 3);
+														DrawHuman(g, 50,90, ZyuminGraph[BandZyumin[0]], 3);
 														g.DrawImage(imgMain, 48,105, 131,196, 23,10);
 													}
 													else
 													{
-														DrawHuman(g, 50,90, (int)ZyuminGraph[BandZyumin[0]], 28);
+														DrawHuman(g, 50,90, ZyuminGraph[BandZyumin[0]], 28);
 														g.DrawImage(imgMain, 48,106, 131,206, 23,10);
 													}
 													//発表のセリフ
 													if (StatusY==1){DrawFuki2(g, 118,59, 37);}
 													//ギター
-													DrawHuman(g, 110,96-FormTime/5%2 -16, (int)ZyuminGraph[BandZyumin[1]], 3);
+													DrawHuman(g, 110,96-FormTime/5%2 -16, ZyuminGraph[BandZyumin[1]], 3);
 													g.DrawImage(imgMain, 96,88, 197,101+27*(FormTime/5%2), 43,27);//ギター
 													//発表のセリフ
 													if (StatusY==2){DrawFuki2(g, 178,69, 37);}
 													if (FormTime/15%2==0)
 													{
-														DrawHuman(g, 170,90, (int)ZyuminGraph[BandZyumin[2]], 3);
+														DrawHuman(g, 170,90, ZyuminGraph[BandZyumin[2]], 3);
 														g.DrawImage(imgMain, 168,105, 131,216, 23,10);
 													}
 													else
 													{
-														DrawHuman(g, 170,90, (int)ZyuminGraph[BandZyumin[2]], 28);
+														DrawHuman(g, 170,90, ZyuminGraph[BandZyumin[2]], 28);
 														g.DrawImage(imgMain, 168,106, 131,226, 23,10);
 													}
 												}
@@ -263,7 +263,7 @@ int c, h, i, j, k, l;
 														s+=CallZyuminParaNow(ZyuminIndex, a);
 														// There are two columns of two. a/2 selects the
 														// column (88 px apart) and a%2 selects the row.
-														g.DrawString(ParaName[a]+"", 45+88*(a/2), 174 +16*(a%2));
+														g.DrawString(ParaName[a], 45+88*(a/2), 174 +16*(a%2));
 														DrawYen(g, 107+88*(a/2), 176 +16*(a%2), s, 0,1);
 													}
 													
@@ -279,17 +279,17 @@ int c, h, i, j, k, l;
 													{
 														if (FormTime/15%2==0)
 														{
-															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[HumanZyumin[HumanIndex]], 3);}
+															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 3);}
 															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
-															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
-															else {DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
+															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
+															else {DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
 														}
 														else
 														{
-															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[HumanZyumin[HumanIndex]], 24);}
+															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 24);}
 															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
-															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 27);}
-															else {DrawHuman(g, x+y*a, y2[a]+jy, (int)ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 23);}
+															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 27);}
+															else {DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 23);}
 														}
 														// The centre leader gets no touch. The other
 														// positions report the slot index, using the same
@@ -339,8 +339,8 @@ int c, h, i, j, k, l;
 															//キャラ
 															g.SetClip(2,80+a*18, 240,23);
 															k=0;
-															if (UnitCheck(z)!=-1){DrawHuman(g, 28, 94+18*a -2-5-k, (int)ZyuminGraph[z], 3);}
-															else{DrawHuman(g, 26, 94+18*a -2-5-k, (int)ZyuminGraph[z], 3);}
+															if (UnitCheck(z)!=-1){DrawHuman(g, 28, 94+18*a -2-5-k, ZyuminGraph[z], 3);}
+															else{DrawHuman(g, 26, 94+18*a -2-5-k, ZyuminGraph[z], 3);}
 															g.ClearClip();
 															//アイドル名
 															g.SetColor(30,30,30);
@@ -454,10 +454,7 @@ int c, h, i, j, k, l;
 														// and 100. It reaches 100 at ChosenTime 51, which is
 														// why the result timing below counts from
 														// ChosenTime-51.
-														int vc = 0;
-														int ak = 0;
-														ak = ChosenTime - 1;
-														vc=(ak)*2;if (vc<0){vc=0;}
+														int vc=(ChosenTime - 1)*2;if (vc<0){vc=0;}
 														if (vc>100){vc=100;}
 														if (FormPageNow <= 2) {
 														DrawProcess(g, 138,122, 60, vc, 0x64, 1);
@@ -519,7 +516,7 @@ int c, h, i, j, k, l;
 													}
 													// Both the pose z and the blink y depend on
 													// FormTime.
-													DrawHuman(g, 40,138, (int)ZyuminGraph[ZyuminIndex], z, (int)HumanFire[HumanIndex], y);
+													DrawHuman(g, 40,138, ZyuminGraph[ZyuminIndex], z, HumanFire[HumanIndex], y);
 												}
 												if (ModeForm==62)//ゲームオーバー
 												{
@@ -565,8 +562,8 @@ int c, h, i, j, k, l;
 														// Scene positions are kept in tenths of a pixel. The
 														// -8 and -28 offsets move the figure's anchor to its
 														// drawing origin.
-														k=(int)(HumanSceneX[animeg[a]]/10)-8;
-														l=(int)(HumanSceneY[animeg[a]]/10)-28;
+														k=(HumanSceneX[animeg[a]]/10)-8;
+														l=(HumanSceneY[animeg[a]]/10)-28;
 														DrawHuman(g, k,l, HumanSceneGraph[animeg[a]], HumanSceneAnime[animeg[a]]);
 													}
 													// Speech bubbles are drawn in a separate pass after
@@ -575,8 +572,8 @@ int c, h, i, j, k, l;
 													{
 														if (HumanSceneFukiTime[animeg[a]]!=0)
 														{
-															k=(int)(HumanSceneX[animeg[a]]/10)-8;
-															l=(int)(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
+															k=(HumanSceneX[animeg[a]]/10)-8;
+															l=(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
 															if (HumanSceneFukiMode[animeg[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[animeg[a]]);}
 														}
 													}
@@ -668,12 +665,12 @@ int c, h, i, j, k, l;
 													for (int a=0; a < UnitZyumin[HumanIndex].Length; ++a) 
 													{
 														if (UnitZyumin[HumanIndex][a]==-1){continue;}
-														DrawHuman(g, 84+a*18, (int)(HumanSceneY[animeg[0]]/10)-28-5, (int)ZyuminGraph[UnitZyumin[HumanIndex][a]], 3);
+														DrawHuman(g, 84+a*18, (HumanSceneY[animeg[0]]/10)-28-5, ZyuminGraph[UnitZyumin[HumanIndex][a]], 3);
 													}
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
-														k=(int)(HumanSceneX[animeg[a]]/10)-8;
-														l=(int)(HumanSceneY[animeg[a]]/10)-28;
+														k=(HumanSceneX[animeg[a]]/10)-8;
+														l=(HumanSceneY[animeg[a]]/10)-28;
 														DrawHuman(g, k,l, HumanSceneGraph[animeg[a]], HumanSceneAnime[animeg[a]]);
 													}
 													
@@ -692,8 +689,8 @@ int c, h, i, j, k, l;
 													{
 														if (HumanSceneFukiTime[animeg[a]]!=0)
 														{
-															k=(int)(HumanSceneX[animeg[a]]/10)-8;
-															l=(int)(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
+															k=(HumanSceneX[animeg[a]]/10)-8;
+															l=(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
 															if (HumanSceneFukiMode[animeg[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[animeg[a]]);}
 														}
 													}
@@ -788,8 +785,8 @@ int c, h, i, j, k, l;
 																	j=0;
 																	// The HumanFire value is passed only for state 3,
 																	// which is also the state that gets the "現役" tag.
-																	if (ZyuminEnabled[ZyuminAllList[z]]==3){j=HumanFire[(int)ZyuminHuman[ZyuminAllList[z]]];}
-																	DrawHuman(g, 16+106*(a%2)+6, 80+46*(a/2)+8, (int)ZyuminGraph[ZyuminAllList[z]], x,j,y);
+																	if (ZyuminEnabled[ZyuminAllList[z]]==3){j=HumanFire[ZyuminHuman[ZyuminAllList[z]]];}
+																	DrawHuman(g, 16+106*(a%2)+6, 80+46*(a/2)+8, ZyuminGraph[ZyuminAllList[z]], x,j,y);
 																	fo.SetSize(10);g.SetFont(fo);
 																	int cm=16+106*(a%2)+2;
 																	int cn=80+46*(a/2)+10;
@@ -878,7 +875,7 @@ int c, h, i, j, k, l;
 													g.SetColor(255,255,255);
 													g.FillRect(0,0, 60,13);
 													g.SetColor(30,30,30);
-													g.DrawString(DebugTargetX+","+DebugTargetY+"", 4,0);
+													g.DrawString(DebugTargetX+","+DebugTargetY, 4,0);
 													g.SetClip(0,0,240,240);
 												}
 												if (ModeForm==96)
@@ -893,7 +890,7 @@ int c, h, i, j, k, l;
 													// and it is compared to EigyoZSyogoMax below.
 													for (j=0;j<SyogoMax;j++)
 													{
-														cl+=ZyuminSyogoLevel[(int)HumanZyumin[ck]][j];
+														cl+=ZyuminSyogoLevel[HumanZyumin[ck]][j];
 													}
 													
 													int cm=0;
@@ -903,7 +900,7 @@ int c, h, i, j, k, l;
 													if (HumanHanbai[ck]>=0 && HanbaiTime[HumanHanbai[ck]]==2 && HanbaiChart[HumanHanbai[ck]][1] > 0){
 														cm=HanbaiChart[HumanHanbai[ck]][1];
 													}else{
-														cm=ZyuminTopRank[(int)HumanZyumin[ck]];
+														cm=ZyuminTopRank[HumanZyumin[ck]];
 													}
 													
 													// 13 rows are shown from FormY, and rows past
@@ -916,7 +913,7 @@ int c, h, i, j, k, l;
 															// The clip limits the name to 60 px so it cannot run
 															// into the number columns.
 															g.SetClip(0,0,60+0,240);
-															g.DrawString(EigyoName[j]+"", 0,50+15*a -12);
+															g.DrawString(EigyoName[j], 0,50+15*a -12);
 															g.SetClip(0,0,240,240);
 															
 															g.SetColor(0,128,255);
@@ -938,11 +935,11 @@ int c, h, i, j, k, l;
 															if (EigyoZChart[j]>0){if (cm>0 && cm<=EigyoZChart[j]){an[1]=1;}}else{an[1]=1;}
 															// EigyoZFanIndex packs two indices: %4 gives the
 															// first and /4 gives the second.
-															if (ZyuminNinki[((int)HumanZyumin[ck])][(EigyoZFanIndex[j]%4)][(EigyoZFanIndex[j]/4)] >= EigyoZFanHuman[j]) {an[2]=1;}
-															if (ZyuminCDMax[((int)HumanZyumin[ck])] >= EigyoZCDMax[j]) {an[3]=1;}
+															if (ZyuminNinki[HumanZyumin[ck]][(EigyoZFanIndex[j]%4)][(EigyoZFanIndex[j]/4)] >= EigyoZFanHuman[j]) {an[2]=1;}
+															if (ZyuminCDMax[HumanZyumin[ck]] >= EigyoZCDMax[j]) {an[3]=1;}
 															if (HumanRecord[ck] >= EigyoZSyozoku[j]) {an[4]=1;}
 															if (cl >= EigyoZSyogoMax[j]) {an[5]=1;}
-															if (ZyuminSyogoLevel[((int)HumanZyumin[ck])][EigyoZSyogoIndex[j]] >= EigyoZSyogoLevel[j]) {an[6]=1;}
+															if (ZyuminSyogoLevel[HumanZyumin[ck]][EigyoZSyogoIndex[j]] >= EigyoZSyogoLevel[j]) {an[6]=1;}
 															for (int b=0;b<an.Length;b++)
 															{
 																g.DrawString(an[b]+"", 128+6*(b*2),50+15*a -12);
@@ -977,8 +974,8 @@ int c, h, i, j, k, l;
 														DrawHuman(g, 114,124, 0, 6+WalkAnime[KeyAnimeT/6%4]);
 													}
 													g.SetColor(200,100,60);
-													if (StatusX==0){g.DrawString(""+Unit(KirokuSuzi[StatusX])+"枚", 190,184, 4);}
-													else{g.DrawString(""+YEN("万円",KirokuSuzi[StatusX]), 190,184, 4);}
+													if (StatusX==0){g.DrawString(Unit(KirokuSuzi[StatusX])+"枚", 190,184, 4);}
+													else{g.DrawString(YEN("万円",KirokuSuzi[StatusX]), 190,184, 4);}
 													g.SetColor(60,100,200);
 													// StatusX 0 shows the top sales count and 1 shows
 													// the top total assets. Both the bubble and the unit
@@ -1005,13 +1002,13 @@ int c, h, i, j, k, l;
 																	if(FormTime/10%4==0){y=22;}else if(FormTime/10%4==1){y=23;}else if(FormTime/10%4==2){y=12;}else if(FormTime/10%4==3){y=13;}
 																	if (EigyoInsideGraph[List[StatusX]]==15){g.SetClip(2,93, 48,61);}
 																	if (EigyoInsideGraph[List[StatusX]]==16){g.SetClip(2,93, 48,56);}
-																	DrawHuman(g, 18,130, (int)ZyuminGraph[1], y);
+																	DrawHuman(g, 18,130, ZyuminGraph[1], y);
 																	g.SetClip(0,0,240,240);
-																	g.SetColor(30,30,30);g.DrawString(EigyoName[List[StatusX]]+"", 120,52, 2);
+																	g.SetColor(30,30,30);g.DrawString(EigyoName[List[StatusX]], 120,52, 2);
 																	// The request sheet has 12 columns of 20x28 cells.
 																	// For example, graph 13 is row 1, column 1.
 																	g.DrawImage(imgIrai, 178,200, 20*(EigyoIraiGraph[List[StatusX]]%12),28*(EigyoIraiGraph[List[StatusX]]/12), 20,28);//依頼画像
-																	g.DrawString(EigyoClient[List[StatusX]]+"", 120,216, 2);
+																	g.DrawString(EigyoClient[List[StatusX]], 120,216, 2);
 																}
 																if (ModeForm==98)//デバッグの人の絵確認
 																{
