@@ -83,15 +83,15 @@ int c, h, i, j, k, l;
 														DrawYen(g, 203,92+22*(a-4+3) -8 -10, BandUpParaNow[(a-4)+2], 2,1,k);
 													}
 													//主役
-													int t=0;if (KeyAnimeT/4%21==0){t=3;}
-													int u = 0;
+													int smile=0;if (KeyAnimeT/4%21==0){smile=3;}
+													int jump = 0;
 													// This is a hop curve that rises to 7 and falls back
-													// to 0. Once FormTime passes the last index, u stays
+													// to 0. Once FormTime passes the last index, jump stays
 													// 0, so the hop plays only once when the dialog
 													// opens.
-													int[] animem4=new int[]{0,1,2,3,4, 5,6,7,7,7, 6,6,5,5,4, 4,3,3,2,2, 1,1,0 };
-													j=FormTime;if (j>=animem4.Length){j=animem4.Length-1;}
-													u = animem4[j];
+													int[] jumpCurve=new int[]{0,1,2,3,4, 5,6,7,7,7, 6,6,5,5,4, 4,3,3,2,2, 1,1,0 };
+													j=FormTime;if (j>=jumpCurve.Length){j=jumpCurve.Length-1;}
+													jump = jumpCurve[j];
 													// BandIndex 0 and 2 alternate two poses every 15
 													// frames, each with its own instrument strip.
 													// BandIndex 1 bobs 1 px every 5 frames with the
@@ -100,31 +100,31 @@ int c, h, i, j, k, l;
 													{
 														if (FormTime/15%2==0)
 														{
-															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
-															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-u, 131,196, 23,10);}
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,smile, 0,jump);
+															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-jump, 131,196, 23,10);}
 														}
 														else
 														{
-															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
-															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-u, 131,206, 23,10);}
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,smile, 0,jump);
+															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-jump, 131,206, 23,10);}
 														}
 													}
 													if (BandIndex==1)
 													{
-														DrawHuman(g, 40,130-FormTime/5%2, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
+														DrawHuman(g, 40,130-FormTime/5%2, ZyuminGraph[ZyuminIndex], 3,0,smile, 0,jump);
 														if (lvupFlag==0){g.DrawImage(imgMain, 26,138, 197,101+27*(FormTime/5%2), 43,27);}//ギター
 													}
 													if (BandIndex==2)
 													{
 														if (FormTime/15%2==0)
 														{
-															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,t, 0,u);
-															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-u, 131,216, 23,10);}
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 3,0,smile, 0,jump);
+															if (lvupFlag==0){g.DrawImage(imgMain, 38,145-jump, 131,216, 23,10);}
 														}
 														else
 														{
-															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,t, 0,u);
-															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-u, 131,226, 23,10);}
+															DrawHuman(g, 40,130, ZyuminGraph[ZyuminIndex], 28,0,smile, 0,jump);
+															if (lvupFlag==0){g.DrawImage(imgMain, 38,146-jump, 131,226, 23,10);}
 														}
 													}
 													//道具
@@ -269,7 +269,7 @@ int c, h, i, j, k, l;
 													
 													//上のメンバー
 													int x=35;//座標
-													int y=38;
+													int spacing=38;
 													int[] y2=new int[]{94,97,102,97,94};
 													// There is one position more than there are slots,
 													// because the centre position a==2 is the leader.
@@ -279,28 +279,28 @@ int c, h, i, j, k, l;
 													{
 														if (FormTime/15%2==0)
 														{
-															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 3);}
-															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
-															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
-															else {DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
+															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 3);}
+															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+spacing*a, y2[a]+jy+28, 101,6, 14,2);}//空
+															else if (a==0 || a==4){DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
+															else {DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 3);}
 														}
 														else
 														{
-															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 24);}
-															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+y*a, y2[a]+jy+28, 101,6, 14,2);}//空
-															else if (a==0 || a==4){DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 27);}
-															else {DrawHuman(g, x+y*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 23);}
+															if (a==2 && HumanZyumin[HumanIndex]!=-1){DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[HumanZyumin[HumanIndex]], 24);}
+															else if (UnitZyumin[HumanIndex][(a<2?a:a-1)]==-1 || (a==2 && HumanZyumin[HumanIndex]==-1)){g.DrawImage(imgMain, x+spacing*a, y2[a]+jy+28, 101,6, 14,2);}//空
+															else if (a==0 || a==4){DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 27);}
+															else {DrawHuman(g, x+spacing*a, y2[a]+jy, ZyuminGraph[UnitZyumin[HumanIndex][(a<2?a:a-1)]], 23);}
 														}
 														// The centre leader gets no touch. The other
 														// positions report the slot index, using the same
 														// a<2?a:a-1 mapping.
-														if (a!=2){GameView.AddTouch(g, 3, 28+38*a,78+jy, 30,70, 131072+(a<2?a:a-1));}//立ち絵
+														if (a!=2){GameView.AddTouch(g, 3, 28+spacing*a,78+jy, 30,70, 131072+(a<2?a:a-1));}//立ち絵
 													}
 													
 													// The cursor skips the centre position. UnitStatusX
 													// 2 or more is shifted one spacing further (+38),
 													// and y2 is indexed one step later.
-													g.DrawImage(imgMain, (UnitStatusX<2?0:38)+52+UnitStatusX*y+KeyAnimeT/6%2,y2[UnitStatusX+(UnitStatusX<2?0:1)]+15, 66,0, 16,10);
+													g.DrawImage(imgMain, (UnitStatusX<2?0:spacing)+52+UnitStatusX*spacing+KeyAnimeT/6%2,y2[UnitStatusX+(UnitStatusX<2?0:1)]+15, 66,0, 16,10);
 												}
 												if (ModeForm==76){
 													// The page count is (ListMax-1)/6+1. For example, 13
@@ -323,7 +323,7 @@ int c, h, i, j, k, l;
 													fo.SetSize(0); g.SetFont(fo);
 													g.SetColor(255,179,207);g.FillRect(44,88+18*StatusY -1,174,16);
 													g.DrawImage(imgMain, 215+KeyAnimeT/6%2,88+18*StatusY +3, 66,0, 16,10);
-													int[] animez4=new int[]{0,1,2,3};
+													int[] paraIndex=new int[]{0,1,2,3};
 													for (int a=0;a<6;a++)
 													{
 														// Rows past the end of the list are not drawn, but
@@ -349,7 +349,7 @@ int c, h, i, j, k, l;
 															{
 																// 18+18*(a+4) equals 90+18*a, which is the same row
 																// as the name.
-																g.DrawString(CallZyuminParaNow(z, animez4[j])+"", 138+25*j, 18 +18*(a+4), 4);
+																g.DrawString(CallZyuminParaNow(z, paraIndex[j])+"", 138+25*j, 18 +18*(a+4), 4);
 															}
 														}
 														// 96+18*(4+a)-81 equals 87+18*a, which lines this
@@ -407,10 +407,10 @@ int c, h, i, j, k, l;
 													EventGChange(4,5);g.DrawImage(imgEvent, 24,101, 0,0, 48,78);
 													// The pose alternates between 3 and 30 every 12
 													// frames.
-													int z=3+27 * (FormTime/12%2);
-													int y=0;
+													int pose=3+27 * (FormTime/12%2);
+													int smile=0;
 													// The blink frame 3 is passed one step in 21.
-													if (FormTime/4%21==0){y=3;}
+													if (FormTime/4%21==0){smile=3;}
 													g.SetColor(60,100,200);g.DrawString("新グッズの開発", 120,78, 2);
 													if (FormPageNow==0)
 													{
@@ -454,10 +454,10 @@ int c, h, i, j, k, l;
 														// and 100. It reaches 100 at ChosenTime 51, which is
 														// why the result timing below counts from
 														// ChosenTime-51.
-														int vc=(ChosenTime - 1)*2;if (vc<0){vc=0;}
-														if (vc>100){vc=100;}
+														int fill=(ChosenTime - 1)*2;if (fill<0){fill=0;}
+														if (fill>100){fill=100;}
 														if (FormPageNow <= 2) {
-														DrawProcess(g, 138,122, 60, vc, 0x64, 1);
+														DrawProcess(g, 138,122, 60, fill, 0x64, 1);
 														}
 														if (FormPageNow <= 1)
 														{
@@ -514,9 +514,9 @@ int c, h, i, j, k, l;
 															}
 														}
 													}
-													// Both the pose z and the blink y depend on
+													// Both the pose and the smile (the blink) depend on
 													// FormTime.
-													DrawHuman(g, 40,138, ZyuminGraph[ZyuminIndex], z, HumanFire[HumanIndex], y);
+													DrawHuman(g, 40,138, ZyuminGraph[ZyuminIndex], pose, HumanFire[HumanIndex], smile);
 												}
 												if (ModeForm==62)//ゲームオーバー
 												{
@@ -527,10 +527,10 @@ int c, h, i, j, k, l;
 													g.DrawImage(imgEvent, 30,72, 0,0, 180,80);
 													if (SceneMode == 8)
 													{
-														int[] animef = new int[]{0,2,6,5, 14,20,21,17, 29,31,7 };
+														int[] deskGraph = new int[]{0,2,6,5, 14,20,21,17, 29,31,7 };
 														for (int a=0;a < 11;++a)
 														{
-															DrawHuman(g, 31+16*a,90, animef[a], 3);
+															DrawHuman(g, 31+16*a,90, deskGraph[a], 3);
 														}
 														
 														g.DrawImage(imgEvent, 30,72+28, 0,80, 180,23);//長机
@@ -542,17 +542,17 @@ int c, h, i, j, k, l;
 													// insertion sort, so figures are drawn from back to
 													// front. Strict < keeps the original order for equal
 													// Y.
-													int[] animeg = new int[HumanSceneX.Length];
-													for (int a=0;a < HumanSceneMax ;++a){animeg[a]=a;}
+													int[] order = new int[HumanSceneX.Length];
+													for (int a=0;a < HumanSceneMax ;++a){order[a]=a;}
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
 														for (int b=a;b>0;b--)
 														{
-															if (HumanSceneY[animeg[b]] < HumanSceneY[animeg[b-1]])
+															if (HumanSceneY[order[b]] < HumanSceneY[order[b-1]])
 															{
-																c=animeg[b-1];
-																animeg[b-1]=animeg[b];
-																animeg[b]=c;
+																c=order[b-1];
+																order[b-1]=order[b];
+																order[b]=c;
 															}
 															else{break;}
 														}
@@ -562,19 +562,19 @@ int c, h, i, j, k, l;
 														// Scene positions are kept in tenths of a pixel. The
 														// -8 and -28 offsets move the figure's anchor to its
 														// drawing origin.
-														k=(HumanSceneX[animeg[a]]/10)-8;
-														l=(HumanSceneY[animeg[a]]/10)-28;
-														DrawHuman(g, k,l, HumanSceneGraph[animeg[a]], HumanSceneAnime[animeg[a]]);
+														k=(HumanSceneX[order[a]]/10)-8;
+														l=(HumanSceneY[order[a]]/10)-28;
+														DrawHuman(g, k,l, HumanSceneGraph[order[a]], HumanSceneAnime[order[a]]);
 													}
 													// Speech bubbles are drawn in a separate pass after
 													// all figures, so no figure covers a bubble.
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
-														if (HumanSceneFukiTime[animeg[a]]!=0)
+														if (HumanSceneFukiTime[order[a]]!=0)
 														{
-															k=(HumanSceneX[animeg[a]]/10)-8;
-															l=(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
-															if (HumanSceneFukiMode[animeg[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[animeg[a]]);}
+															k=(HumanSceneX[order[a]]/10)-8;
+															l=(HumanSceneY[order[a]]/10)-28+HumanSceneFukiY[order[a]];
+															if (HumanSceneFukiMode[order[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[order[a]]);}
 														}
 													}
 													g.SetClip(0,0,240,240);
@@ -632,10 +632,10 @@ int c, h, i, j, k, l;
 													g.DrawImage(imgEvent, 30,72, 0,0, 180,80);
 													if (SceneMode == 8)
 													{
-														int[] animef = new int[]{0,2,6,5, 14,20,21,17, 29,31,7 };
+														int[] deskGraph = new int[]{0,2,6,5, 14,20,21,17, 29,31,7 };
 														for (int a=0;a < 11;++a)
 														{
-															DrawHuman(g, 31+16*a,90, animef[a], 3);
+															DrawHuman(g, 31+16*a,90, deskGraph[a], 3);
 														}
 														
 														g.DrawImage(imgEvent, 30,72+28, 0,80, 180,23);//長机
@@ -643,17 +643,17 @@ int c, h, i, j, k, l;
 														if (SceneTimeNow >=40 && SceneTimeNow <=70){DrawFuki2(g, 160,70, 17);}
 														if (SceneTimeNow >=70 && SceneTimeNow <=100){DrawFuki2(g, 70,70, 18);}
 													}
-													int[] animeg = new int[HumanSceneX.Length];
-													for (int a=0;a < HumanSceneMax ;++a){animeg[a]=a;}
+													int[] order = new int[HumanSceneX.Length];
+													for (int a=0;a < HumanSceneMax ;++a){order[a]=a;}
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
 														for (int b=a;b>0;b--)
 														{
-															if (HumanSceneY[animeg[b]] < HumanSceneY[animeg[b-1]])
+															if (HumanSceneY[order[b]] < HumanSceneY[order[b-1]])
 															{
-																c=animeg[b-1];
-																animeg[b-1]=animeg[b];
-																animeg[b]=c;
+																c=order[b-1];
+																order[b-1]=order[b];
+																order[b]=c;
 															}
 															else{break;}
 														}
@@ -665,13 +665,13 @@ int c, h, i, j, k, l;
 													for (int a=0; a < UnitZyumin[HumanIndex].Length; ++a) 
 													{
 														if (UnitZyumin[HumanIndex][a]==-1){continue;}
-														DrawHuman(g, 84+a*18, (HumanSceneY[animeg[0]]/10)-28-5, ZyuminGraph[UnitZyumin[HumanIndex][a]], 3);
+														DrawHuman(g, 84+a*18, (HumanSceneY[order[0]]/10)-28-5, ZyuminGraph[UnitZyumin[HumanIndex][a]], 3);
 													}
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
-														k=(HumanSceneX[animeg[a]]/10)-8;
-														l=(HumanSceneY[animeg[a]]/10)-28;
-														DrawHuman(g, k,l, HumanSceneGraph[animeg[a]], HumanSceneAnime[animeg[a]]);
+														k=(HumanSceneX[order[a]]/10)-8;
+														l=(HumanSceneY[order[a]]/10)-28;
+														DrawHuman(g, k,l, HumanSceneGraph[order[a]], HumanSceneAnime[order[a]]);
 													}
 													
 													g.ClearClip();
@@ -687,11 +687,11 @@ int c, h, i, j, k, l;
 													
 													for (int a=0;a < HumanSceneMax ;++a)
 													{
-														if (HumanSceneFukiTime[animeg[a]]!=0)
+														if (HumanSceneFukiTime[order[a]]!=0)
 														{
-															k=(HumanSceneX[animeg[a]]/10)-8;
-															l=(HumanSceneY[animeg[a]]/10)-28+HumanSceneFukiY[animeg[a]];
-															if (HumanSceneFukiMode[animeg[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[animeg[a]]);}
+															k=(HumanSceneX[order[a]]/10)-8;
+															l=(HumanSceneY[order[a]]/10)-28+HumanSceneFukiY[order[a]];
+															if (HumanSceneFukiMode[order[a]]==0){DrawFuki2(g, k+8,l-24, HumanSceneFukiIndex[order[a]]);}
 														}
 													}
 													g.SetClip(0,0,240,240);
@@ -732,7 +732,7 @@ int c, h, i, j, k, l;
 													DrawWindow(g, 220,170, 11,"エンディング");
 													DrawBox(g, 17,85, 222,193);
 													g.SetColor(30,30,30);g.DrawString("ミリオン行進曲♪", 120,70, 2);
-													int y=0;
+													int pose=0;
 													h=56;i=140;
 													if (KeyAnimeT/15%2==0){DrawHuman(g, h,i, HelpaAboutGraph, 22);}
 													else{DrawHuman(g, h,i, HelpaAboutGraph, 23);}
@@ -749,8 +749,8 @@ int c, h, i, j, k, l;
 													
 													// The pose cycles through four frames, changing
 													// every 10 frames.
-													if(FormTime/10%4==0){y=22;}else if(FormTime/10%4==1){y=23;}else if(FormTime/10%4==2){y=12;}else if(FormTime/10%4==3){y=13;}
-													DrawHuman(g, 111,132, 39, y);
+													if(FormTime/10%4==0){pose=22;}else if(FormTime/10%4==1){pose=23;}else if(FormTime/10%4==2){pose=12;}else if(FormTime/10%4==3){pose=13;}
+													DrawHuman(g, 111,132, 39, pose);
 													DrawFuki2(g, 120,132-20, 25);
 													
 													g.SetColor(255,179,207);g.FillRect(94,197, 52,14);
@@ -781,19 +781,19 @@ int c, h, i, j, k, l;
 															{
 																if (ZyuminSyurui[ZyuminAllList[z]] == 0 || ZyuminSyurui[ZyuminAllList[z]] == 2)
 																{
-																	int x = 3 + 27 * (FormTime/12%2);int y=0;if (KeyAnimeT/2%21==0){y=3;}
+																	int pose = 3 + 27 * (FormTime/12%2);int smile=0;if (KeyAnimeT/2%21==0){smile=3;}
 																	j=0;
 																	// The HumanFire value is passed only for state 3,
 																	// which is also the state that gets the "現役" tag.
 																	if (ZyuminEnabled[ZyuminAllList[z]]==3){j=HumanFire[ZyuminHuman[ZyuminAllList[z]]];}
-																	DrawHuman(g, 16+106*(a%2)+6, 80+46*(a/2)+8, ZyuminGraph[ZyuminAllList[z]], x,j,y);
+																	DrawHuman(g, 16+106*(a%2)+6, 80+46*(a/2)+8, ZyuminGraph[ZyuminAllList[z]], pose,j,smile);
 																	fo.SetSize(10);g.SetFont(fo);
-																	int cm=16+106*(a%2)+2;
-																	int cn=80+46*(a/2)+10;
+																	int tagX=16+106*(a%2)+2;
+																	int tagY=80+46*(a/2)+10;
 																	if (ZyuminEnabled[ZyuminAllList[z]]==3)
 																	{
-																		g.SetColor(255,235,235);g.FillRect(cm-4,cn-12-1, 28,12);
-																		g.SetColor(60,100,200);g.DrawString("現役", cm,cn-12);
+																		g.SetColor(255,235,235);g.FillRect(tagX-4,tagY-12-1, 28,12);
+																		g.SetColor(60,100,200);g.DrawString("現役", tagX,tagY-12);
 																	}
 																	// The number shown is the catalogue position plus
 																	// one, not the talent index.
@@ -884,23 +884,23 @@ int c, h, i, j, k, l;
 													g.FillRect(0,0, 240,240);
 													g.SetColor(255,255,255);
 													g.DrawString("営業ﾁｪｯｸ "+ZyuminName[ZyuminList[FormX]], 120,12, 2);
-													int ck=ZyuminHuman[ZyuminList[FormX]];
-													int cl=0;
-													// cl is the sum of all title levels of the talent,
+													int human=ZyuminHuman[ZyuminList[FormX]];
+													int syogoSum=0;
+													// syogoSum is the sum of all title levels of the talent,
 													// and it is compared to EigyoZSyogoMax below.
 													for (j=0;j<SyogoMax;j++)
 													{
-														cl+=ZyuminSyogoLevel[HumanZyumin[ck]][j];
+														syogoSum+=ZyuminSyogoLevel[HumanZyumin[human]][j];
 													}
 													
-													int cm=0;
+													int chartRank=0;
 													// The chart rank comes from the current sale when
 													// that sale is in state 2 with a rank above 0.
 													// Otherwise it comes from the talent's best rank.
-													if (HumanHanbai[ck]>=0 && HanbaiTime[HumanHanbai[ck]]==2 && HanbaiChart[HumanHanbai[ck]][1] > 0){
-														cm=HanbaiChart[HumanHanbai[ck]][1];
+													if (HumanHanbai[human]>=0 && HanbaiTime[HumanHanbai[human]]==2 && HanbaiChart[HumanHanbai[human]][1] > 0){
+														chartRank=HanbaiChart[HumanHanbai[human]][1];
 													}else{
-														cm=ZyuminTopRank[HumanZyumin[ck]];
+														chartRank=ZyuminTopRank[HumanZyumin[human]];
 													}
 													
 													// 13 rows are shown from FormY, and rows past
@@ -917,32 +917,32 @@ int c, h, i, j, k, l;
 															g.SetClip(0,0,240,240);
 															
 															g.SetColor(0,128,255);
-															g.DrawString(""+(HumanEigyoWait[ck][j]), 240-148,50+15*a -12);
-															g.DrawString(""+(HumanEigyoMax[ck][j]), 240-130,50+15*a -12);
+															g.DrawString(""+(HumanEigyoWait[human][j]), 240-148,50+15*a -12);
+															g.DrawString(""+(HumanEigyoMax[human][j]), 240-130,50+15*a -12);
 															
 															g.SetColor(255,255,255);
-															g.DrawString(""+(HumanEigyoNew[ck][j]), 240,50+15*a -12,4);
+															g.DrawString(""+(HumanEigyoNew[human][j]), 240,50+15*a -12,4);
 															
-															// Each an entry is 1 when that condition holds, and
+															// Each entry of conditions is 1 when that condition holds, and
 															// the seven flags are printed 12 px apart.
-															int[] an = new int[7];
+															int[] conditions = new int[7];
 															// Rndm is called on every redraw, so this flag can
 															// change from frame to frame.
-															if (HumanEigyoMax[ck][j] >= 0 && Rndm(EigyoZKakuritu[j]+HumanEigyoMax[ck][j]*EigyoZBairitu[j]) == 0){an[0]=1;}
+															if (HumanEigyoMax[human][j] >= 0 && Rndm(EigyoZKakuritu[j]+HumanEigyoMax[human][j]*EigyoZBairitu[j]) == 0){conditions[0]=1;}
 															// A chart requirement of 0 or less always passes.
 															// Otherwise the rank must be between 1 and the
 															// limit.
-															if (EigyoZChart[j]>0){if (cm>0 && cm<=EigyoZChart[j]){an[1]=1;}}else{an[1]=1;}
+															if (EigyoZChart[j]>0){if (chartRank>0 && chartRank<=EigyoZChart[j]){conditions[1]=1;}}else{conditions[1]=1;}
 															// EigyoZFanIndex packs two indices: %4 gives the
 															// first and /4 gives the second.
-															if (ZyuminNinki[HumanZyumin[ck]][(EigyoZFanIndex[j]%4)][(EigyoZFanIndex[j]/4)] >= EigyoZFanHuman[j]) {an[2]=1;}
-															if (ZyuminCDMax[HumanZyumin[ck]] >= EigyoZCDMax[j]) {an[3]=1;}
-															if (HumanRecord[ck] >= EigyoZSyozoku[j]) {an[4]=1;}
-															if (cl >= EigyoZSyogoMax[j]) {an[5]=1;}
-															if (ZyuminSyogoLevel[HumanZyumin[ck]][EigyoZSyogoIndex[j]] >= EigyoZSyogoLevel[j]) {an[6]=1;}
-															for (int b=0;b<an.Length;b++)
+															if (ZyuminNinki[HumanZyumin[human]][(EigyoZFanIndex[j]%4)][(EigyoZFanIndex[j]/4)] >= EigyoZFanHuman[j]) {conditions[2]=1;}
+															if (ZyuminCDMax[HumanZyumin[human]] >= EigyoZCDMax[j]) {conditions[3]=1;}
+															if (HumanRecord[human] >= EigyoZSyozoku[j]) {conditions[4]=1;}
+															if (syogoSum >= EigyoZSyogoMax[j]) {conditions[5]=1;}
+															if (ZyuminSyogoLevel[HumanZyumin[human]][EigyoZSyogoIndex[j]] >= EigyoZSyogoLevel[j]) {conditions[6]=1;}
+															for (int b=0;b<conditions.Length;b++)
 															{
-																g.DrawString(an[b]+"", 128+6*(b*2),50+15*a -12);
+																g.DrawString(conditions[b]+"", 128+6*(b*2),50+15*a -12);
 															}
 														}
 													}
@@ -998,11 +998,11 @@ int c, h, i, j, k, l;
 																	g.SetColor(30,70,170);
 																	// The loop runs up to and including KaiwaMax.
 																	for (int b=0;b<=KaiwaMax; ++b){g.DrawString(KaiwaLine[b], 60,84+15*b -12);}
-																	int y=0;
-																	if(FormTime/10%4==0){y=22;}else if(FormTime/10%4==1){y=23;}else if(FormTime/10%4==2){y=12;}else if(FormTime/10%4==3){y=13;}
+																	int pose=0;
+																	if(FormTime/10%4==0){pose=22;}else if(FormTime/10%4==1){pose=23;}else if(FormTime/10%4==2){pose=12;}else if(FormTime/10%4==3){pose=13;}
 																	if (EigyoInsideGraph[List[StatusX]]==15){g.SetClip(2,93, 48,61);}
 																	if (EigyoInsideGraph[List[StatusX]]==16){g.SetClip(2,93, 48,56);}
-																	DrawHuman(g, 18,130, ZyuminGraph[1], y);
+																	DrawHuman(g, 18,130, ZyuminGraph[1], pose);
 																	g.SetClip(0,0,240,240);
 																	g.SetColor(30,30,30);g.DrawString(EigyoName[List[StatusX]], 120,52, 2);
 																	// The request sheet has 12 columns of 20x28 cells.
